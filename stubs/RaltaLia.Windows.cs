@@ -12,7 +12,7 @@ namespace RaltaLia.Windows
 
         /// <summary>
         /// Puts the window above (HWND_TOPMOST) or among (HWND_NOTOPMOST) the other windows.
-        /// Size and position stay: the callers pass SWP_NOSIZE|SWP_NOMOVE.
+        /// Position, size and flags are not applied: the form passes SWP_NOSIZE|SWP_NOMOVE.
         /// </summary>
         /// <returns>false when the handle is no Form of this program</returns>
         public static bool SetWindowPos(uint hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, uint flags)
