@@ -41,11 +41,11 @@ namespace RaltaLia.LVDacEms.LVGraphEms
             }
             else
             {
-                // Standalone mode connects the factory on 9160 but gives the graph an endpoint on
-                // 9165.
+                // Standalone mode gives the factory and the graph the same endpoint, on port
+                // 9160, as the hosted mode gives both the port of args[0].
                 emsModule = new LVGraphEmsModule(new IntPtr(0), 9160);
                 emsModule.Initialize();
-                lvGraph = new LVGraph(emsModule, "tcp://localhost:" + 9165 + "/LVDacEmsAcq.rem", "");
+                lvGraph = new LVGraph(emsModule, "tcp://localhost:" + 9160 + "/LVDacEmsAcq.rem", "");
             }
 
             lvGraph.run();
