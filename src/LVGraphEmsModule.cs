@@ -26,14 +26,14 @@ namespace RaltaLia.LVDacEms.LVGraphEms
             if (args.Length >= 3)
             {
                 // The factory port comes from the URI's port, so args[0] must hold a parsable URI.
-                int port1 = RaltaLia.Net.LVTcpBase.ParseURIPort(args[0]);
-                int port2 = Int32.Parse(args[2]);
+                int factoryPort = RaltaLia.Net.LVTcpBase.ParseURIPort(args[0]);
+                int clientPort = Int32.Parse(args[2]);
 
                 // Convert.ToInt32 throws on a non-numeric or out-of-range handle, which stops
                 // startup.
-                emsModule = new LVGraphEmsModule(new IntPtr(Convert.ToInt32(args[1])), port1);
+                emsModule = new LVGraphEmsModule(new IntPtr(Convert.ToInt32(args[1])), factoryPort);
                 // ClientPort is set before Initialize so it is in place when the module starts.
-                emsModule.ClientPort = port2;
+                emsModule.ClientPort = clientPort;
                 
                 emsModule.Initialize();
 
