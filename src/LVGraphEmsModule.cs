@@ -43,9 +43,9 @@ namespace RaltaLia.LVDacEms.LVGraphEms
             {
                 // Standalone mode gives the factory and the graph the same endpoint, on port
                 // 9160, as the hosted mode gives both the port of args[0].
-                emsModule = new LVGraphEmsModule(new IntPtr(0), 9160);
+                emsModule = new LVGraphEmsModule(IntPtr.Zero, 9160);
                 emsModule.Initialize();
-                lvGraph = new LVGraph(emsModule, "tcp://localhost:" + 9160 + "/LVDacEmsAcq.rem", "");
+                lvGraph = new LVGraph(emsModule, "tcp://localhost:9160/LVDacEmsAcq.rem", "");
             }
 
             lvGraph.run();
